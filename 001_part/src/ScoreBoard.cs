@@ -68,6 +68,8 @@ public class ScoreBoard : MonoBehaviour {
 	}
 	void check1(){
 		checkpoint = 0 ;
+		checkT = false ;
+		time = 3f ;
 
 
 	}

@@ -73,6 +73,8 @@ public class ScoreBoard_1 : MonoBehaviour {
 	}
 	void check1(){
 		checkpoint = 0 ;
+		checkT = false ;
+		time = 3f ;
 		
 		
 	}

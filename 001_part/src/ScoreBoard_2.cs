@@ -70,6 +70,8 @@ public class ScoreBoard_2 : MonoBehaviour {
 	}
 	void check1(){
 		checkpoint = 0 ;
+		checkT = false ;
+		time = 3f ;
 
 
 	}

@@ -69,6 +69,8 @@ public class ScoreBoard_3 : MonoBehaviour {
 	}
 	void check1(){
 		checkpoint = 0 ;
+		checkT = false ;
+		time = 3f ;
 
 
 	}
