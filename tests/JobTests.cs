@@ -42,7 +42,7 @@ public class JobTests {
 
 	[Fact]
 	public void ReverseHintShowsForThreeSecondsAndAnotherColliderCancelsIt () {
-		Race.Build ("ScoreBoard") ;
+		Race.Build ("ScoreBoard_3") ;
 		Play ("enter Reverse Car", "wait 2.5") ;
 		Assert.True (Shows ("Touch For Reverse")) ;
 		Play ("wait 0.5") ;
