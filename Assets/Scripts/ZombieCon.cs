@@ -25,9 +25,9 @@ public class ZombieCon : MonoBehaviour {
 
 	void Update () {
 		myNav.SetDestination (player.transform.position) ;
-		m () ;
+		slowDown () ;
 	}
-	void m (){
+	void slowDown (){
 		// remainingDistance is the NavMesh path length, not a straight line; both range tests need
 		// pass, so before the trigger the speed stays at 4.
 		if (myNav.remainingDistance <= 50 && myNav.remainingDistance > 30 && pass) {
