@@ -10,8 +10,8 @@ public class TochScript : MonoBehaviour {
     
     public virtual void Start() {
         // Looks up the root object, so this must sit somewhere under the car.
-        carScript = ((CarControleScript)(transform.root.gameObject.GetComponent("CarControleScript")));
-        nitro = ((CarControleNitro)(transform.root.gameObject.GetComponent("CarControleNitro")));
+        carScript = (CarControleScript)transform.root.gameObject.GetComponent("CarControleScript");
+        nitro = (CarControleNitro)transform.root.gameObject.GetComponent("CarControleNitro");
     }
     
     public virtual void Update() {
