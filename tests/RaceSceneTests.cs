@@ -8,10 +8,10 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job, each on the example's scene, built anew: the objects find one another by name
-/// and tag, and get their messages and frames as the engine delivers them.
+/// Tests of what each script does, each on the example's scene, built anew: the objects find one
+/// another by name and tag, and get their messages and frames as the engine delivers them.
 /// </summary>
-public class JobTests {
+public class RaceSceneTests {
 
 	private static void Play (params string[] moves) {
 		foreach (string move in moves)
